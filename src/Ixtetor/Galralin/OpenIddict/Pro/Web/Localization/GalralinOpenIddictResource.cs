@@ -1,0 +1,5 @@
+namespace Ixtetor.Galralin.OpenIddict.Localization;
+
+public class GalralinOpenIddictResource
+{
+}

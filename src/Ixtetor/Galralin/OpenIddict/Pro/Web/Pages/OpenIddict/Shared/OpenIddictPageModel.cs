@@ -1,0 +1,7 @@
+using Ixtetor.Galralin.AspNetCore.Mvc.UI.RazorPages;
+
+namespace Ixtetor.Galralin.OpenIddict.Pro.Web.Pages.OpenIddict.Shared;
+
+public abstract class OpenIddictPageModel : GalralinPageModel
+{
+}

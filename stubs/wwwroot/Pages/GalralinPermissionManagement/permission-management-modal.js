@@ -1,0 +1,1 @@
+/* Placeholder for the Galralin permission management module's script. */
