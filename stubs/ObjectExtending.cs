@@ -22,7 +22,7 @@ public record ObjectExtensionPropertyInfo(Type ObjectType, string Name, Type Typ
 
     public string GetInputFormatOrNull() => Type == typeof(DateTime) ? "{0:yyyy-MM-dd}" : null;
 
-    public string GetInputValueOrNull(object value) => value is bool ? null : string.Format(GetInputFormatOrNull() ?? "{0}", value);
+    public string GetInputValueOrNull(object value) => value is bool ? "true" : string.Format(GetInputFormatOrNull() ?? "{0}", value);
 }
 
 public class ExtensionPropertyLookupConfiguration
