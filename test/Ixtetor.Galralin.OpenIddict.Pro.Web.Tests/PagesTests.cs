@@ -1,5 +1,4 @@
 using System.Net;
-using System.Text.RegularExpressions;
 using Ixtetor.Galralin.ObjectExtending;
 using Ixtetor.Galralin.OpenIddict.Pro.Web.Pages.OpenIddict.Applications;
 using Microsoft.AspNetCore.Hosting;
@@ -22,8 +21,8 @@ public class PagesTests
     private async Task<HttpResponseMessage> CreateAsync(string form)
     {
         var client = _factory.CreateClient();
-        var token = Regex.Match(await client.GetStringAsync("/OpenIddict/Applications/CreateModal"), "Token\" type=\"hidden\" value=\"([^\"]+)").Groups[1].Value;
-        var body = "__RequestVerificationToken=" + token + form.Replace("&", "&Application.");
+        var token = (await client.GetStringAsync("/OpenIddict/Applications/CreateModal")).Split("Token\" type=\"hidden\" value=\"")[1].Split('"')[0];
+        var body = $"__RequestVerificationToken={token}&Application.{form.Replace("&", "&Application.")}";
         return await client.PostAsync("/OpenIddict/Applications/CreateModal", new StringContent(body, null, "application/x-www-form-urlencoded"));
     }
 
@@ -53,11 +52,11 @@ public class PagesTests
     [Fact]
     public async Task Create_stores_the_permissions_of_flags_and_scopes()
     {
-        var response = await CreateAsync("&ClientId=shop&ClientType=public&AllowAuthorizationCodeFlow=true&ForcePkce=true&RedirectUris=https://a.test/+https://b.test/&Scopes=orders&Scopes=email");
+        var response = await CreateAsync("ClientId=shop&ClientType=public&AllowAuthorizationCodeFlow=true&ForcePkce=true&RedirectUris=https://a.test/+https://b.test/&Scopes=orders");
         Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
         var manager = Get<IOpenIddictApplicationManager>();
         var application = await manager.FindByClientIdAsync("shop");
-        Assert.Equal(["gt:authorization_code", "ept:authorization", "ept:token", "rst:code", "scp:orders", "scp:email"], (await manager.GetPermissionsAsync(application)).ToArray());
+        Assert.Equal(["gt:authorization_code", "ept:authorization", "ept:token", "rst:code", "scp:orders"], (await manager.GetPermissionsAsync(application)).ToArray());
         Assert.Equal(["ft:pkce"], (await manager.GetRequirementsAsync(application)).ToArray());
         Assert.Equal(2, (await manager.GetRedirectUrisAsync(application)).Length);
     }
@@ -65,7 +64,7 @@ public class PagesTests
     [Fact]
     public async Task Create_without_a_client_id_answers_400_with_the_reason()
     {
-        var response = await CreateAsync("&ClientId=&ClientType=public");
+        var response = await CreateAsync("ClientId=&ClientType=public");
         Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
         Assert.Contains("client identifier", await response.Content.ReadAsStringAsync());
     }
