@@ -13,7 +13,7 @@ public class CreateModal : OpenIddictPageModel
 
     public SelectList ApplicationTypes { get; } = new(new[] { OpenIddictConstants.ApplicationTypes.Web, OpenIddictConstants.ApplicationTypes.Native });
 
-    public SelectList Types { get; } = new(new[] { OpenIddictConstants.ClientTypes.Confidential, OpenIddictConstants.ClientTypes.Public });
+    public SelectList ClientTypes { get; } = new(new[] { OpenIddictConstants.ClientTypes.Confidential, OpenIddictConstants.ClientTypes.Public });
 
     public SelectList ConsentTypes { get; } = new(new[] { OpenIddictConstants.ConsentTypes.Explicit, OpenIddictConstants.ConsentTypes.External, OpenIddictConstants.ConsentTypes.Implicit, OpenIddictConstants.ConsentTypes.Systematic });
 
